@@ -111,8 +111,8 @@ namespace ZenvaVex.CustomControl
                 switch (objOperatingSystem.Platform)
                 {
                     case System.PlatformID.Win32NT:
-                        // Only 5.0 to 5.2 and 6.0 to 6.1 have names; any other NT version, such as
-                        // 6.2 or 10.0, leaves the name empty.
+                        // 5.0 to 5.2, 6.0 to 6.3 and 10.0 have names; any other NT version leaves the
+                        // name empty. Windows 11 is 10.0 from build 22000.
                         switch (objOperatingSystem.Version.Major)
                         {
                             case 5:
@@ -128,7 +128,12 @@ namespace ZenvaVex.CustomControl
                                 {
                                     case 0: strOperatingSystemName = "Windows Vista"; break;
                                     case 1: strOperatingSystemName = "Windows 7"; break;
+                                    case 2: strOperatingSystemName = "Windows 8"; break;
+                                    case 3: strOperatingSystemName = "Windows 8.1"; break;
                                 }
+                                break;
+                            case 10:
+                                strOperatingSystemName = (objOperatingSystem.Version.Build >= 22000) ? "Windows 11" : "Windows 10";
                                 break;
                         }
                         break;

@@ -51,5 +51,33 @@ namespace ZenvaVex.CustomControl.Tests
                 Assert.Equal("Unix", objStatusStrip.OperatingSystemName);
             }
         }
+
+        /// <summary>
+        /// Client info: Windows NT releases newer than Windows 7 get their names
+        /// </summary>
+        [Theory]
+        [InlineData(6, 2, 9200, "Windows 8")]
+        [InlineData(10, 0, 19045, "Windows 10")]
+        [InlineData(10, 0, 22631, "Windows 11")]
+        public void OperatingSystemNameNamesNewerWindows(int intMajor, int intMinor, int intBuild, string strExpected)
+        {
+            // Mono keeps Environment.OSVersion in its static field "os"; it is swapped only around the
+            // name lookup, as Mono's Windows Forms itself follows the platform it reports
+            System.Reflection.FieldInfo objField = typeof(Environment).GetField("os", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            System.Reflection.MethodInfo objMethod = typeof(cctStatusStrip).GetMethod("mfnc_strOperatingSystemName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            OperatingSystem objSaved = Environment.OSVersion;
+            using (cctStatusStrip objStatusStrip = new cctStatusStrip())
+            {
+                objField.SetValue(null, new OperatingSystem(PlatformID.Win32NT, new Version(intMajor, intMinor, intBuild, 0)));
+                try
+                {
+                    Assert.Equal(strExpected, objMethod.Invoke(objStatusStrip, null));
+                }
+                finally
+                {
+                    objField.SetValue(null, objSaved);
+                }
+            }
+        }
     }
 }
