@@ -28,7 +28,7 @@ namespace ZenvaVex.CustomControl
         }
 
         /// <summary>
-        /// Login Domaim Name
+        /// Login Domain Name
         /// </summary>
         /// <returns>string</returns>
         private string m_strDomainName;
